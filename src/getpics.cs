@@ -35,7 +35,7 @@ public class getpics : MonoBehaviour, IPointerClickHandler {
 
     }
 	
-    void OnDestory()
+    void OnDestroy()
     {
         EventDispatcher.RemoveListener<bool, string>(EventName.EV_PickImageFinished, dotest);
     }

@@ -10,7 +10,7 @@ public class langchange : MonoBehaviour, IPointerClickHandler {
     {
         EventDispatcher.AddListener(EventName.EV_showothers, showme);
     }
-    void OnDestory()
+    void OnDestroy()
     {
         EventDispatcher.RemoveListener(EventName.EV_showothers, showme);
     }

@@ -7,7 +7,7 @@ public class logoreset : MonoBehaviour {
     {
         EventDispatcher.AddListener(EventName.EV_logoreset, reset);
     }
-    void OnDestory()
+    void OnDestroy()
     {
         EventDispatcher.RemoveListener(EventName.EV_logoreset, reset);
     }
