@@ -178,7 +178,14 @@ namespace UnityEngine
     public class Component : Object
     {
         public GameObject gameObject;
-        public Transform transform { get { return gameObject.transform; } }
+        public Transform transform
+        {
+            get
+            {
+                if (destroyed) throw new InvalidOperationException("Unity's MissingReferenceException: " + name + " was destroyed");
+                return gameObject.transform;
+            }
+        }
         public override string name { get { return gameObject.name; } set { gameObject.name = value; } }
 
         public T GetComponent<T>() { return gameObject.GetComponent<T>(); }
@@ -368,12 +375,9 @@ namespace UnityEngine
         static void kill(Transform t)
         {
             (t.parent == null ? roots : t.parent.children).Remove(t);
-            foreach (Component c in t.gameObject.GetComponentsInChildren<Component>())
-            {
-                c.gameObject.destroyed = true;
-                c.destroyed = true;
-                c.send("OnDestroy");
-            }
+            Component[] gone = t.gameObject.GetComponentsInChildren<Component>();
+            foreach (Component c in gone) c.send("OnDestroy");
+            foreach (Component c in gone) c.gameObject.destroyed = c.destroyed = true;
         }
     }
 }
