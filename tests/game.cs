@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -51,6 +52,6 @@ public class game : IDisposable
     protected static string dragto(int level, float off = 0)
     {
         int at = (level - 1) * mystatic.paramylevelarr;
-        return play("drag pad " + (mystatic.mylevelarr[at + 3] + off + 320) + " " + (mystatic.mylevelarr[at + 4] + 151.36f));
+        return play(string.Create(CultureInfo.InvariantCulture, $"drag pad {mystatic.mylevelarr[at + 3] + off + 320} {mystatic.mylevelarr[at + 4] + 151.36f}"));
     }
 }
