@@ -66,7 +66,7 @@ public class player
             foreach (Transform page in GameObject.Find("totalCanvas").transform.children.Concat(Engine.roots.Where(r => r.name.EndsWith("(Clone)"))))
             {
                 Console.WriteLine("[" + page.name + "]");
-                foreach (Transform t in page.tree()) if (look(t.gameObject) != null) Console.WriteLine("  " + look(t.gameObject));
+                foreach (string seen in page.tree().Select(t => look(t.gameObject)).Where(seen => seen != null)) Console.WriteLine("  " + seen);
             }
         }
         finally { Console.SetOut(console); }
