@@ -18,7 +18,7 @@ public class dityrotateres : MonoBehaviour
 
 	public void rotate()
 	{
-		transform.localRotation=new Quaternion(0.0f,0.0f,mystatic.rotatenum,0.0f);
+		transform.localRotation=Quaternion.Euler(0.0f,0.0f,mystatic.rotatenum);
 	}
 }
 

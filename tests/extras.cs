@@ -67,7 +67,9 @@ public class extras : game
         string shown = play("tap getpics", "tap diyrotate");
         Assert.Contains("diyloader <wanhua-photo.png>", shown);
         Assert.Contains("piccon9 <wanhua-photo.png>", shown);
-        Assert.Equal(180, GameObject.Find("diyloader").transform.localRotation.z);
+        Assert.Equal(1, GameObject.Find("diyloader").transform.localRotation.z, 5);
+        play("tap diyrotate");
+        Assert.Equal(1, GameObject.Find("diyloader").transform.localRotation.w);
         play("tap diycontinue", "type inputtext3 你好", "type inputtext4 a kaleidoscope");
         shown = play("tap diycontinue");
         Assert.Contains("diyloader1 <wanhua-photo.png>", shown);
