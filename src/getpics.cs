@@ -81,5 +81,6 @@ public class getpics : MonoBehaviour, IPointerClickHandler {
                 mycon.dosprite(sprite);
             }
         }
+        www.Dispose();
     }
 }

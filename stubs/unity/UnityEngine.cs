@@ -306,7 +306,7 @@ namespace UnityEngine
     }
 
     // Reads a local picture file at once; the texture's size comes from the PNG header.
-    public class WWW
+    public class WWW : IDisposable
     {
         public string error;
         public Texture2D texture;
@@ -321,6 +321,8 @@ namespace UnityEngine
             }
             catch (IOException e) { error = e.Message; }
         }
+
+        public void Dispose() { }
     }
 
     public static class RectTransformUtility
