@@ -81,8 +81,8 @@ public class gettouch : MonoBehaviour, IPointerDownHandler, IDragHandler, IPoint
         if (mystatic.menubtn == true)
         {
             RectTransformUtility.ScreenPointToLocalPointInRectangle(rect, eventdata.position, eventdata.pressEventCamera, out mynewvec);
-            float xx =  (float)System.Math.Min((float)System.Math.Max((-myrect.rect.width / 2 + torirect.rect.width / 2), mynewvec.x), myrect.rect.width / 2 - torirect.rect.width / 2);
-            float yy =  (float)System.Math.Min((float)System.Math.Max((-myrect.rect.height / 2 + torirect.rect.height / 2) -416.64f, mynewvec.y), myrect.rect.height / 2 - torirect.rect.height / 2 -416.64f);
+            float xx = System.Math.Min(System.Math.Max((-myrect.rect.width / 2 + torirect.rect.width / 2), mynewvec.x), myrect.rect.width / 2 - torirect.rect.width / 2);
+            float yy = System.Math.Min(System.Math.Max((-myrect.rect.height / 2 + torirect.rect.height / 2) -416.64f, mynewvec.y), myrect.rect.height / 2 - torirect.rect.height / 2 -416.64f);
             mystatic.myvec = new Vector2(xx, yy);
             guidetxt.text = "使上方图片相同";
             if (mystatic.eng == true)
@@ -99,8 +99,8 @@ public class gettouch : MonoBehaviour, IPointerDownHandler, IDragHandler, IPoint
         {
             RectTransformUtility.ScreenPointToLocalPointInRectangle(rect, eventdata.position, eventdata.pressEventCamera, out mynewvec);
 
-            float xx = (float)System.Math.Min((float)System.Math.Max((-myrect.rect.width / 2 + torirect.rect.width / 2), mynewvec.x), myrect.rect.width / 2 - torirect.rect.width / 2);
-            float yy = (float)System.Math.Min((float)System.Math.Max((-myrect.rect.height / 2 + torirect.rect.height / 2) -416.64f, mynewvec.y), myrect.rect.height / 2 - torirect.rect.height / 2 - 416.64f);
+            float xx = System.Math.Min(System.Math.Max((-myrect.rect.width / 2 + torirect.rect.width / 2), mynewvec.x), myrect.rect.width / 2 - torirect.rect.width / 2);
+            float yy = System.Math.Min(System.Math.Max((-myrect.rect.height / 2 + torirect.rect.height / 2) -416.64f, mynewvec.y), myrect.rect.height / 2 - torirect.rect.height / 2 - 416.64f);
             mystatic.myvec = new Vector2(xx, yy);
             mystatic.touching = true;
         }
