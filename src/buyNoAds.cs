@@ -61,9 +61,8 @@ public class buyNoAds : MonoBehaviour, UnityEngine.EventSystems.IPointerClickHan
             Debug.Log("buy no ad");
             PaymentManager.Instance.paymeng("com.cyrivex.wanhua.noad");
             mystatic.noticenum = 4;
-            GameObject mypre;
-            mypre = Resources.Load("okfab") as GameObject;
-            GameObject mepre = (GameObject)Instantiate(mypre);
+            GameObject mypre = Resources.Load("okfab") as GameObject;
+            Instantiate(mypre);
 		}
 	}
 }

@@ -52,7 +52,7 @@ public class main : MonoBehaviour {
         {
             mystatic.noticenum = 3;
             GameObject mypagefab = Resources.Load("okfab") as GameObject;
-            GameObject myobj = GameObject.Instantiate(mypagefab);
+            GameObject.Instantiate(mypagefab);
         }
     }
     public void payfunc(string goodname)
@@ -61,7 +61,7 @@ public class main : MonoBehaviour {
         mystatic.noticenum = 1;
 
         GameObject mypagefab = Resources.Load("okfab") as GameObject;
-        GameObject myobj = GameObject.Instantiate(mypagefab);
+        GameObject.Instantiate(mypagefab);
 
         mystatic.noads = 1;
         PlayerPrefs.SetInt("buynoad", 1);
