@@ -12,7 +12,7 @@ public class getpics : MonoBehaviour, IPointerClickHandler {
     private Coroutine _c;
     void Awake()
     {
-        EventDispatcher.AddListener<bool, string>(EventName.EV_PickImageFinished, dotest);
+        EventDispatcher.AddListener<bool, string>(EventName.EV_PickImageFinished, pickfunc);
     }
     void Start () {
         mycon = GameObject.Find("scriptcon").GetComponent<scriptcon>();
@@ -37,14 +37,14 @@ public class getpics : MonoBehaviour, IPointerClickHandler {
 	
     void OnDestroy()
     {
-        EventDispatcher.RemoveListener<bool, string>(EventName.EV_PickImageFinished, dotest);
+        EventDispatcher.RemoveListener<bool, string>(EventName.EV_PickImageFinished, pickfunc);
     }
 
     public void OnPointerClick(PointerEventData eventdata)
     {
         ImagePicker.Instance.PickImageFromImages(true, 600, 600, true);
     }
-    public void dotest(bool btn, string path)
+    public void pickfunc(bool btn, string path)
     {
         if (btn == true)
         {
