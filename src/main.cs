@@ -18,8 +18,8 @@ public class main : MonoBehaviour {
         if(Time.time - starttime > 1.0f && !partibtn)
         {
             partibtn = true;
-            GameObject  mypage3fab = Resources.Load("parti") as GameObject;
-            GameObject myobj = GameObject.Instantiate(mypage3fab);
+            GameObject partifab = Resources.Load("parti") as GameObject;
+            GameObject myobj = GameObject.Instantiate(partifab);
             GameObject tots = GameObject.Find("backcanvas");
             myobj.transform.SetParent(tots.transform);
             myobj.transform.localScale = new Vector3(1, 1, 1);
