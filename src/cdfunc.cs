@@ -49,9 +49,9 @@ public class cdfunc : MonoBehaviour {
 	void Update () {
 	    if (myt)
         {
-            int ai = Mathf.FloorToInt(15+1 - (Time.time - mystatic.buynoadtime));
-            myt.text = "" + ai;
-            if (ai<=0)
+            int seconds = Mathf.FloorToInt(15+1 - (Time.time - mystatic.buynoadtime));
+            myt.text = "" + seconds;
+            if (seconds<=0)
             {
                 transform.parent.GetComponent<buyNoAds>().BroadcastMessage("activefunc", false);
             }
